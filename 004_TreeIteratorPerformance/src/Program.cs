@@ -1,0 +1,94 @@
+using System;
+using System.Text;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace TreeIterator.Performance
+{
+	public class Node : INode<int>
+	{
+		private INode<int> _Parent;
+		private INode<int> _Child;
+		private INode<int> _Right;
+
+		public Node(int value) { Value = value; }
+		public Node(Node parent, Node left, int value)
+		{
+			Parent = parent;
+			// A node with a left sibling is linked as that sibling's Right; only a first child
+			// becomes the parent's Child.
+			if (left != null) left.Right = this;
+			else if (parent != null) parent.Child = this;
+			Value = value;
+		}
+
+		public int Value { get; set; }
+		public INode<int> Parent { get { return _Parent; } set { _Parent = value; } }
+		/// <summary>
+		/// Assigning null throws, since the setter dereferences the value before storing it.
+		/// </summary>
+		public INode<int> Child { get { return _Child; } set { value.Parent = this; _Child = value; } }
+		/// <summary>
+		/// Setting Right also points the sibling's Parent at this node's parent, so siblings share
+		/// one parent; set Parent before Right or the sibling gets null.
+		/// </summary>
+		public INode<int> Right { get { return _Right; } set { value.Parent = Parent; _Right = value; } }
+	}
+
+	class Program
+	{
+		static void Main(string[] args)
+		{
+			Node tree = new Node(1);
+			tree.Child = new Node(2);
+			tree.Child.Right = new Node(5);
+
+			tree.Child.Child = new Node(3);
+			tree.Child.Child.Right = new Node(4);
+
+			tree.Child.Right.Child = new Node(6);
+			tree.Child.Right.Child.Right = new Node(7);
+
+			int count = 100;
+			double[] durations = new double[count];
+			for (int i = 0; i < count; i++) durations[i] = TestPerformance(tree, (ulong)100000);
+
+			StringBuilder str = new StringBuilder();
+			foreach (var duration in durations) str.Append(duration.ToString() + ";");
+			string str2 = str.ToString();
+		}
+
+		public static IEnumerable<Node> MoveNext(Node root)
+		{
+			yield return root;
+			if (root.Child != null)
+			{
+				// Each nesting level adds an iterator, so a node at depth k is yielded through k
+				// wrappers.
+				foreach (var child in MoveNext(root.Child as Node)) yield return child;
+			}
+			if (root.Right != null)
+			{
+				foreach (var child in MoveNext(root.Right as Node)) yield return child;
+			}
+		}
+
+		public static double TestPerformance(Node tree, ulong iter)
+		{
+			DateTime s = DateTime.Now;
+			for (ulong i = 0; i < iter; i++)
+			{
+				DepthTreeEnumerator<int> it = new DepthTreeEnumerator<int>(tree);
+				foreach (Node node in it) { }
+			}
+
+			long d1 = (DateTime.Now - s).Ticks;
+			s = DateTime.Now;
+			for (ulong i = 0; i < iter; i++)
+				foreach (Node node in MoveNext(tree)) { }
+			long d2 = (DateTime.Now - s).Ticks;
+			// Ratio of recursive to library time; above 1 means the recursive iterator was slower.
+			return (double)d2 / (double)d1;
+		}
+	}
+}
