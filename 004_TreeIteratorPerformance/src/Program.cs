@@ -56,6 +56,7 @@ namespace TreeIterator.Performance
 			StringBuilder str = new StringBuilder();
 			foreach (var duration in durations) str.Append(duration.ToString() + ";");
 			string str2 = str.ToString();
+			Console.WriteLine(str2);
 		}
 
 		public static IEnumerable<Node> MoveNext(Node root)
