@@ -51,12 +51,11 @@ namespace TreeIterator.Performance
 
 			int count = 100;
 			double[] durations = new double[count];
-			for (int i = 0; i < count; i++) durations[i] = TestPerformance(tree, (ulong)100000);
+			for (int i = 0; i < count; i++) durations[i] = TestPerformance(tree, 100000);
 
 			StringBuilder str = new StringBuilder();
 			foreach (var duration in durations) str.Append(duration.ToString() + ";");
-			string str2 = str.ToString();
-			Console.WriteLine(str2);
+			Console.WriteLine(str.ToString());
 		}
 
 		public static IEnumerable<Node> MoveNext(Node root)
@@ -79,8 +78,7 @@ namespace TreeIterator.Performance
 			DateTime s = DateTime.Now;
 			for (ulong i = 0; i < iter; i++)
 			{
-				DepthTreeEnumerator<int> it = new DepthTreeEnumerator<int>(tree);
-				foreach (Node node in it) { }
+				foreach (Node node in new DepthTreeEnumerator<int>(tree)) { }
 			}
 
 			long d1 = (DateTime.Now - s).Ticks;
@@ -89,7 +87,7 @@ namespace TreeIterator.Performance
 				foreach (Node node in MoveNext(tree)) { }
 			long d2 = (DateTime.Now - s).Ticks;
 			// Ratio of recursive to library time; above 1 means the recursive iterator was slower.
-			return (double)d2 / (double)d1;
+			return (double)d2 / d1;
 		}
 	}
 }
