@@ -50,11 +50,11 @@ namespace TreeIterator.Performance
 			tree.Child.Right.Child.Right = new Node(7);
 
 			int count = 100;
-			double[] durations = new double[count];
-			for (int i = 0; i < count; i++) durations[i] = TestPerformance(tree, 100000);
+			double[] ratios = new double[count];
+			for (int i = 0; i < count; i++) ratios[i] = TestPerformance(tree, 100000);
 
 			StringBuilder str = new StringBuilder();
-			foreach (var duration in durations) str.Append(duration.ToString() + ";");
+			foreach (var ratio in ratios) str.Append(ratio.ToString() + ";");
 			Console.WriteLine(str.ToString());
 		}
 
@@ -75,19 +75,19 @@ namespace TreeIterator.Performance
 
 		public static double TestPerformance(Node tree, ulong iter)
 		{
-			DateTime s = DateTime.Now;
+			DateTime start = DateTime.Now;
 			for (ulong i = 0; i < iter; i++)
 			{
 				foreach (Node node in new DepthTreeEnumerator<int>(tree)) { }
 			}
 
-			long d1 = (DateTime.Now - s).Ticks;
-			s = DateTime.Now;
+			long libraryTicks = (DateTime.Now - start).Ticks;
+			start = DateTime.Now;
 			for (ulong i = 0; i < iter; i++)
 				foreach (Node node in MoveNext(tree)) { }
-			long d2 = (DateTime.Now - s).Ticks;
+			long recursiveTicks = (DateTime.Now - start).Ticks;
 			// Ratio of recursive to library time; above 1 means the recursive iterator was slower.
-			return (double)d2 / d1;
+			return (double)recursiveTicks / libraryTicks;
 		}
 	}
 }
