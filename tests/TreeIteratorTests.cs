@@ -81,7 +81,7 @@ namespace TreeIterator.Tests
         {
             Node tree = BuildTree();
 
-            Assert.Equal(Values(new DepthTreeEnumerator<int>(tree)), Values(Performance.Program.MoveNext(tree)));
+            Assert.Equal(Values(new DepthTreeEnumerator<int>(tree)), Values(Performance.Program.RecursiveWalk(tree)));
             double ratio = Performance.Program.TestPerformance(tree, 1000);
             Assert.True(ratio > 0 && !double.IsInfinity(ratio), ratio.ToString());
         }

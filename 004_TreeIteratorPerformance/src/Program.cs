@@ -58,18 +58,18 @@ namespace TreeIterator.Performance
 			Console.WriteLine(str.ToString());
 		}
 
-		public static IEnumerable<Node> MoveNext(Node root)
+		public static IEnumerable<Node> RecursiveWalk(Node root)
 		{
 			yield return root;
 			if (root.Child != null)
 			{
 				// Each nesting level adds an iterator, so a node at depth k is yielded through k
 				// wrappers.
-				foreach (var child in MoveNext(root.Child as Node)) yield return child;
+				foreach (var node in RecursiveWalk(root.Child as Node)) yield return node;
 			}
 			if (root.Right != null)
 			{
-				foreach (var child in MoveNext(root.Right as Node)) yield return child;
+				foreach (var node in RecursiveWalk(root.Right as Node)) yield return node;
 			}
 		}
 
@@ -84,7 +84,7 @@ namespace TreeIterator.Performance
 			long libraryTicks = (DateTime.Now - start).Ticks;
 			start = DateTime.Now;
 			for (ulong i = 0; i < iter; i++)
-				foreach (Node node in MoveNext(tree)) { }
+				foreach (Node node in RecursiveWalk(tree)) { }
 			long recursiveTicks = (DateTime.Now - start).Ticks;
 			// Ratio of recursive to library time; above 1 means the recursive iterator was slower.
 			return (double)recursiveTicks / libraryTicks;
